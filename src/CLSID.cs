@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using Microsoft.Win32;
 
 namespace Right_Click_Editor
@@ -78,14 +79,17 @@ namespace Right_Click_Editor
                 if (registryInproc32 != null) //Registry InprocServer
                 {
                     Location = registryInproc32.GetValue(null) != null ? registryInproc32.GetValue(null).ToString() : "";
-                    // Location comes from the default value as stored. An empty or unexpanded path
-                    // is passed straight to GetVersionInfo, which can throw, and nothing here
-                    // catches it.
-                    FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(Location);
+                    // Location comes from the default value as stored. Version info is read only
+                    // from a file that exists, so an empty, unexpanded or missing path leaves the
+                    // product fields empty.
+                    if (File.Exists(Location))
+                    {
+                        FileVersionInfo fileVersion = FileVersionInfo.GetVersionInfo(Location);
 
-                    ProductName = fileVersion.ProductName;
-                    ProductCompany = fileVersion.CompanyName;
-                    Description = fileVersion.FileDescription;
+                        ProductName = fileVersion.ProductName;
+                        ProductCompany = fileVersion.CompanyName;
+                        Description = fileVersion.FileDescription;
+                    }
                 }
             }
         }

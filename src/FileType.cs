@@ -366,6 +366,7 @@ namespace Right_Click_Editor
                                             Name = menuCommandKey.GetValue(null) != null ? menuCommandKey.GetValue(null).ToString() : string.Empty,
                                             Command = commandKey.GetValue(null) != null ? commandKey.GetValue(null).ToString() : "",
                                             Hidden = menuCommandKey.GetValueNames().Any(value => value.ToLower().Equals("extended")),
+                                            Enabled = enabled,
                                             KeyName = menuCommandKeyName,
                                             RegistryPath = menuCommandKey.ToString(),
                                             FileType = this

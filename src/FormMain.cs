@@ -428,7 +428,7 @@ namespace Right_Click_Editor
 				pictureBoxLoading.Visible = true;
                 pictureBoxLoading.Enabled = true;
 			    // The toggle stays disabled until loading finishes, so Toggle cannot run on an
-			    // empty data set.
+			    // empty data set; after it, only a valid licence enables it.
 			    toolStripButtonToggleShellExtensions.Enabled = false;
             	Text = "Right Click Editor (" + Messages.LoadingMessage + ")";
 				worker.DoWork += (o, args) =>
@@ -441,7 +441,7 @@ namespace Right_Click_Editor
 						Toggle();
 						pictureBoxLoading.Visible = false;
 						pictureBoxLoading.Enabled = false;
-						toolStripButtonToggleShellExtensions.Enabled = true;
+						toolStripButtonToggleShellExtensions.Enabled = HelperMethods.ValidateLicenseKey();
 					}));
 				};
                 worker.RunWorkerAsync();
