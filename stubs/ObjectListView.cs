@@ -83,6 +83,12 @@ namespace BrightIdeasSoftware
 		private bool settingCheck;
 		private Font headerFont;
 
+		/// <summary>Owner drawn only so that group header rows span the whole width and show no check box.</summary>
+		public ObjectListView()
+		{
+			OwnerDraw = true;
+		}
+
 		public List<OLVColumn> AllColumns { get; } = new List<OLVColumn>();
 		public bool CellEditUseWholeCell { get; set; }
 		public bool ShowCommandMenuOnRightClick { get; set; }
@@ -164,11 +170,7 @@ namespace BrightIdeasSoftware
 				.GroupBy(m => GetCellText(key, m)))
 			{
 				var group = new OLVGroup { Header = grouping.Key };
-				foreach (object model in grouping)
-				{
-					var row = new OLVListItem { RowObject = model };
-					group.Items.Add(row);
-				}
+				group.Items.AddRange(grouping.Select(model => new OLVListItem { RowObject = model }));
 				groups.Add(group);
 			}
 			groups.Sort((a, b) => StringComparer.CurrentCultureIgnoreCase.Compare(a.Header, b.Header) * (descending ? -1 : 1));
@@ -360,9 +362,13 @@ namespace BrightIdeasSoftware
 			{
 				if (item.HeaderGroup == null)
 					SetModelChecked(item.RowObject, item.Checked);
-				else if (IsHandleCreated)
-					// A click on a header row's hidden box raises no MouseClick on Mono: it counts as a click on the row.
-					BeginInvoke(new Action(() => OnGroupTaskClicked(item.HeaderGroup)));
+				else if (IsHandleCreated && GetItemAt(PointToClient(MousePosition).X, PointToClient(MousePosition).Y) == item)
+					// On Mono a click on a header row's hidden box raises no MouseClick, so it counts as a click on the row.
+					BeginInvoke(new Action(() =>
+					{
+						if (item.ListView == this)
+							OnGroupTaskClicked(item.HeaderGroup);
+					}));
 				bool value = GetModelChecked(item.RowObject);
 				if (item.Checked != value)
 				{
@@ -418,15 +424,9 @@ namespace BrightIdeasSoftware
 				SelectionChanged(this, EventArgs.Empty);
 		}
 
-		public ObjectListView()
-		{
-			OwnerDraw = true;
-		}
-
 		protected override void OnDrawColumnHeader(DrawListViewColumnHeaderEventArgs e)
 		{
 			e.DrawDefault = true;
-			base.OnDrawColumnHeader(e);
 		}
 
 		/// <summary>A group's header row is drawn in one piece over the whole width; other rows as usual.</summary>

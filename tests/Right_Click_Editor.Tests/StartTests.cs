@@ -9,14 +9,14 @@ namespace Right_Click_Editor.Tests
         /// <summary>
         /// The row's cell in that column.
         /// </summary>
-        public static string Cell(FormMain form, object model, BrightIdeasSoftware.OLVColumn column)
+        internal static string Cell(FormMain form, object model, BrightIdeasSoftware.OLVColumn column)
         {
             var list = form.objectListViewCommands;
             var index = Enumerable.Range(0, list.Items.Count).First(i => list.GetModelObject(i) == model);
             return list.Items[index].SubItems[column.Index].Text;
         }
 
-        public static MenuCommand Command(string keyName)
+        internal static MenuCommand Command(string keyName)
         {
             return MenuCommand.MenuCommands.Single(command => command.KeyName == keyName);
         }
