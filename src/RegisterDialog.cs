@@ -18,7 +18,7 @@ namespace Right_Click_Editor
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\ZalroVia\Right Click Editor"))
+			using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RegistrySettingsProvider.SettingsKey))
 			{
 				if (key != null)
 				{

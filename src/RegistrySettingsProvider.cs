@@ -9,7 +9,7 @@ namespace Right_Click_Editor
     /// </summary>
     public class RegistrySettingsProvider : SettingsProvider
     {
-        private const string SettingsKey = @"Software\ZalroVia\Right Click Editor";
+        internal const string SettingsKey = @"Software\ZalroVia\Right Click Editor";
 
         public RegistrySettingsProvider()
         {
