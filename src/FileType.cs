@@ -29,8 +29,9 @@ namespace Right_Click_Editor
         public string PerceivedType;
 
         /// <summary>
-        /// Call with null to rebuild the list from the registry. Passing keys appends to the list
-        /// already built, so a null call must come first.
+        /// Call with null to rebuild the list from the registry; the file types, menu commands and
+        /// shell extensions read before are dropped. Passing keys appends to the list already
+        /// built, so a null call must come first.
         /// </summary>
         public static void GetFileExtensions(List<string> extensionKeys = null)
         {
@@ -38,6 +39,9 @@ namespace Right_Click_Editor
             if (extensionKeys == null)
             {
                 FileExtensions = new List<FileExtension>();
+                FileType.FileTypes.Clear();
+                MenuCommand.MenuCommands.Clear();
+                ShellExtension.ShellExtensions.Clear();
 
                 // Get all the extensions from the registry that are keys under HKEY_CLASSES_ROOT and start with a point
                 extensionKeys = Microsoft.Win32.Registry.ClassesRoot.GetSubKeyNames().Where(classesrootKey => classesrootKey.StartsWith(".")).ToArray()

@@ -38,6 +38,11 @@ namespace Right_Click_Editor.Tests
                     Assert.Equal("\"%1\"", Command("open").Arguments);
                     // Without a valid licence the view switch stays disabled after the load.
                     Assert.False(form.toolStripButtonToggleShellExtensions.Enabled);
+                    // A second load with null reads the registry again instead of adding to the lists.
+                    FileExtension.GetFileExtensions(null);
+                    Assert.Contains(FileExtension.FileExtensions, extension => extension.Extension == ".txt");
+                    Assert.Equal(new[] { "open", "print" }, MenuCommand.MenuCommands.Select(command => command.KeyName).OrderBy(name => name));
+                    Assert.Equal(2, ShellExtension.ShellExtensions.Count);
                 });
             });
         }
