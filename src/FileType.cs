@@ -182,12 +182,14 @@ namespace Right_Click_Editor
                     // ".mp3" gives "MP3 File", while a key without a leading dot, such as
                     // "Directory", is used as is.
                     Description = progIDKey.GetValue(null) != null ? progIDKey.GetValue(null).ToString() : FileExtensions[0].Extension.StartsWith(".") ? FileExtensions[0].Extension.Substring(1).ToUpper().Trim() + " File" : FileExtensions[0].Extension;
-                    var subkey = progIDKey.OpenSubKey("DefaultIcon");
-                    if (subkey != null)
+                    using (var subkey = progIDKey.OpenSubKey("DefaultIcon"))
                     {
-                        // Icon stays null when there is no DefaultIcon key, and is empty when that
-                        // key has no default value.
-                        Icon = subkey.GetValue(null) != null ? subkey.GetValue(null).ToString() : "";
+                        if (subkey != null)
+                        {
+                            // Icon stays null when there is no DefaultIcon key, and is empty when
+                            // that key has no default value.
+                            Icon = subkey.GetValue(null) != null ? subkey.GetValue(null).ToString() : "";
+                        }
                     }
                 }
             }
