@@ -32,7 +32,7 @@ namespace Right_Click_Editor
                     FlatStyle = FlatStyle.Flat,
                     Image = ClearButtonImage,
                     Dock = DockStyle.Right,
-                    Visible = false,
+                    Visible = !string.IsNullOrEmpty(Text),
                     Cursor = Cursors.Default
                 };
 
@@ -50,7 +50,11 @@ namespace Right_Click_Editor
         {
             base.OnTextChanged(e);
             // Clicking the button clears Text, which raises this event and hides the button again.
-            ClearButton.Visible = !string.IsNullOrEmpty(Text);
+            // Text set before the control is created finds no button yet; OnCreateControl shows it.
+            if (ClearButton != null)
+            {
+                ClearButton.Visible = !string.IsNullOrEmpty(Text);
+            }
         }
     }
 }

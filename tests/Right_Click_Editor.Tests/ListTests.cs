@@ -43,6 +43,11 @@ namespace Right_Click_Editor.Tests
                     Assert.Equal(new[] { "Print" }, Names(form));
                     Driver.Controls(filter).OfType<Button>().Single().PerformClick();
                     Assert.Equal(new[] { "Open", "Print" }, Names(form).OrderBy(name => name));
+                    // Text given before the box is created shows the clear button once it is.
+                    var early = (TextBox)System.Activator.CreateInstance(filter.GetType());
+                    early.Text = "LP";
+                    form.Controls.Add(early);
+                    Assert.True(Driver.Controls(early).OfType<Button>().Single().Visible);
                 });
             });
         }
