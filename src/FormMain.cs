@@ -239,15 +239,16 @@ namespace Right_Click_Editor
                                     return;
                                 }
                                 string path = registryPaths[i];
-                                string tempFileName = Path.GetTempFileName();
                                 // The first path is exported straight into the target file. Every
-                                // later path goes to a temp file, and its lines from index 2
-                                // onward are appended, so the first two lines are written only
-                                // once.
+                                // later path goes to a temp file, deleted once read, and its lines
+                                // from index 2 onward are appended, so the first two lines are
+                                // written only once.
                                 if (!i.Equals(0))
                                 {
+                                    string tempFileName = Path.GetTempFileName();
                                     Helper.Export(tempFileName, path);
                                     string[] lines = File.ReadAllLines(tempFileName);
+                                    File.Delete(tempFileName);
                                     using (var file = new StreamWriter(fileName, true, Encoding.Unicode))
                                     {
                                         for (int j = 2; j < lines.Length; j++)
