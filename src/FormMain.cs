@@ -69,7 +69,7 @@ namespace Right_Click_Editor
 			FillLanguagesMenu();
             // Only the AllFilesystemObjects entry decides whether the item offers install or
             // removal.
-            installCustomizeThisMenuToolStripMenuItem.Text = Helper.CommandExits("AllFilesystemObjects", "customizethismenu") ? Messages.RemoveCustomizeThisMenu : Messages.InstallCustomizeThisMenu;
+            installCustomizeThisMenuToolStripMenuItem.Text = Helper.CommandExists("AllFilesystemObjects", "customizethismenu") ? Messages.RemoveCustomizeThisMenu : Messages.InstallCustomizeThisMenu;
 		}
 
 		/// <summary>
@@ -484,7 +484,7 @@ namespace Right_Click_Editor
 					{
 						item.Checked = item.Equals(e.ClickedItem);
 					}
-                    installCustomizeThisMenuToolStripMenuItem.Text = Helper.CommandExits("AllFilesystemObjects", "customizethismenu") ? Messages.RemoveCustomizeThisMenu : Messages.InstallCustomizeThisMenu;
+                    installCustomizeThisMenuToolStripMenuItem.Text = Helper.CommandExists("AllFilesystemObjects", "customizethismenu") ? Messages.RemoveCustomizeThisMenu : Messages.InstallCustomizeThisMenu;
 					// Rebuilding groups reapplies the group task text in the new language.
 					objectListViewCommands.BuildGroups();
 				}
@@ -557,7 +557,7 @@ namespace Right_Click_Editor
                 string menuText = Messages.CustomizeThisMenu;
                 string destinationPath = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "ZalroVia", "Right Click Editor");
                 var key = "customizethismenu";
-                if (Helper.CommandExits("AllFilesystemObjects", key))
+                if (Helper.CommandExists("AllFilesystemObjects", key))
                 {
                     Helper.RemoveCommand("AllFilesystemObjects", key);
                     Helper.RemoveCommand("Directory\\Background", key);

@@ -34,7 +34,7 @@ namespace HelperFunctions
             return new KeyValuePair<string, string>(Environment.ExpandEnvironmentVariables(location), arguments);
         }
 
-        public static bool CommandExits(string section, string key)
+        public static bool CommandExists(string section, string key)
         {
             using (var verbKey = Registry.ClassesRoot.OpenSubKey(section + @"\shell\" + key))
             {
