@@ -82,20 +82,20 @@ namespace Right_Click_Editor
 			{
 				if (!pair.Key.Equals("Neutral"))
 				{
-					bool founded = false;
+					bool found = false;
 					foreach (object item in languageToolStripMenuItem.DropDownItems)
 					{
 						var menuItem = item as ToolStripMenuItem;
 						if (menuItem != null && menuItem.Text == pair.Key)
 						{
-							founded = true;
+							found = true;
 							if (pair.Key.Equals(Properties.Settings.Default.Language))
 							{
 								menuItem.Checked = true;
 							}
 						}
 					}
-					if (!founded)
+					if (!found)
 					{
 						var item = (ToolStripMenuItem)languageToolStripMenuItem.DropDownItems.Add(pair.Key);
 						if (pair.Key.Equals(Properties.Settings.Default.Language))
