@@ -112,7 +112,7 @@ namespace Right_Click_Editor
                     // ProgID. PerceivedType is kept either way.
                     if (!string.IsNullOrEmpty(progId.Trim()))
                     {
-                        FileType = new FileType { ProgID = extension.GetValue(null).ToString() };
+                        FileType = new FileType { ProgID = progId };
                     }
                 }
             }
