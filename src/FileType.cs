@@ -230,7 +230,7 @@ namespace Right_Click_Editor
                 }
             }
 
-            using (var rightClickEditor = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\ZalroVia\Right Click Editor\ShellEx\" + ProgID))
+            using (var rightClickEditor = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(ShellExtension.DisabledStore + ProgID))
             {
                 if (rightClickEditor != null)
                 {

@@ -11,7 +11,7 @@ namespace Right_Click_Editor
     /// </summary>
     class ShellExtension : ICommand
     {
-        private const string DisabledStore = @"SOFTWARE\ZalroVia\Right Click Editor\ShellEx\";
+        internal const string DisabledStore = @"SOFTWARE\ZalroVia\Right Click Editor\ShellEx\";
 
         public static readonly List<ShellExtension> ShellExtensions = new List<ShellExtension>();
 
